@@ -1,0 +1,22 @@
+using System;
+[System.Serializable]
+public class AIrightArrow : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject soundBut;
+
+    public int chess_str;
+    public AIrightArrow() {
+    }
+    public virtual void Start() {
+        chess_str = UnityEngine.PlayerPrefs.GetInt("ChessStr");
+    }
+    public virtual void Update() {
+        // Reread every frame so a change made by the other arrow is seen.
+        chess_str = UnityEngine.PlayerPrefs.GetInt("ChessStr");
+    }
+    public virtual void OnMouseDown() {
+        ((UnityEngine.AudioSource)soundBut.GetComponent<UnityEngine.AudioSource>()).Play();
+        // Wraps upward through 1..6, so 6 becomes 1.
+        if (chess_str < 6) chess_str++; else chess_str = 1;
+        UnityEngine.PlayerPrefs.SetInt("ChessStr", chess_str);
+    }
+}

@@ -1,0 +1,19 @@
+using Boo.Lang.Runtime;
+using System;
+using System.Runtime.CompilerServices;
+[System.Serializable]
+public class aiLVL : UnityEngine.MonoBehaviour {
+    public UnityEngine.Texture2D[] levels;
+
+    public int chess_str;
+    public aiLVL() {
+    }
+    public virtual void Start() {
+    }
+    public virtual void Update() {
+        // The array is indexed directly by ChessStr (0 if unset, else 1..6), so it needs seven
+        // entries.
+        chess_str = UnityEngine.PlayerPrefs.GetInt("ChessStr");
+        ((UnityEngine.GUITexture)GetComponent<UnityEngine.GUITexture>()).texture = (UnityEngine.Texture)levels[chess_str];
+    }
+}
