@@ -23,7 +23,7 @@ Player.Begin("Menu_free", Scenes.Build);
 while (Player.running && !commands.IsCompleted)
 {
     Player.Wait(0.05f); // a few frames between two commands, as between two acts of a person
-    if (commands.TryTake(out var line, 10)) Run(line.Trim());
+    if (commands.TryTake(out var line)) Run(line.Trim());
 }
 
 static void Run(string line)
