@@ -23,8 +23,8 @@ public static class Scenes
         Make("Music").AddComponent<AudioSource>();
         Make("soundBut").AddComponent<AudioSource>();
         Anim(Make("guiPLMen"), "mov1");
-        Add<MainOpt>(Anim(Make("optionsButton"), "optoff"));
         Add<MainPlay>(Anim(Make("playButton"), "moff"));
+        Add<MainOpt>(Anim(Make("optionsButton"), "optoff"));
         Add<exitBUTTON>(Anim(Make("exitButton"), "qoff"));
         Make("blurEffectObj", active: false);
         Make("loadText", active: false);

@@ -136,8 +136,11 @@ public class CraftyCall : UnityEngine.MonoBehaviour {
                 CraftyStatus = 0;
             }
         } else CraftyStatus = 0;
-        // Only the reference is dropped; the process is neither waited on nor stopped.
-        if (CraftyStatus == 0 && !RuntimeServices.EqualityOperator(pCrafty, null)) pCrafty = null;
+        // The process is released, neither waited on nor stopped, and the reference dropped.
+        if (CraftyStatus == 0 && !RuntimeServices.EqualityOperator(pCrafty, null)) {
+            pCrafty.Dispose();
+            pCrafty = null;
+        }
     }
     public virtual void LetNow3D() {
         GameObject.Find("Script2").SendMessage("CraftyAccess", (!CraftyAccessible ? "NO" : "YES"));

@@ -16,8 +16,9 @@ public class MainOpt : MonoBehaviour {
 	
 	
 	public virtual void  Start (){
-		// Set both on start and on click, so the value is 1 whenever this button is used.
-		PlayerPrefs.SetInt("GameState", 1);
+		// The menu opens in state 0, as MainPlay's Start sets it, whichever Start runs last; only a
+		// click sets 1.
+		PlayerPrefs.SetInt("GameState", 0);
 		
 		anim = GetComponent<Animation>();
 		

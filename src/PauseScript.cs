@@ -31,12 +31,11 @@ public class PauseScript : MonoBehaviour {
 	}
 	
 	public virtual void  Update (){
+		// Refreshed before the Escape check, so pauseGame sees a Resume made earlier in this frame.
+		pauseState = PlayerPrefs.GetInt("GameState");
 		if(Input.GetKeyDown(KeyCode.Escape))
 			pauseGame();
 			
-		// Refreshed after the Escape check, so on that frame pauseGame sees the value from the
-		// previous frame.
-		pauseState = PlayerPrefs.GetInt("GameState");
 	}
 	
 	

@@ -31,8 +31,8 @@ public class allSounds : MonoBehaviour{
       if (Equals(soundsEn, 1)){
       
 
-        // Sets the listener volume to 5 when sound is on and 0 when it is off.
-        AudioListener.volume=5f;
+        // Sets the listener volume to full (1) when sound is on and 0 when it is off.
+        AudioListener.volume=1f;
         soundGUI.GetComponent<GUITexture>().texture=soundTextEn;
         }
       else{

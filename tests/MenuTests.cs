@@ -138,14 +138,14 @@ public class MenuTests
     public void SoundsButtonFlipsThePrefAndTheVolume()
     {
         OpenOptions();
-        Assert.Equal(5f, AudioListener.volume);
+        Assert.Equal(1f, AudioListener.volume);
         Click("soundGUI");
         Assert.Equal(0, Pref("Sounds"));
         Assert.Equal(0f, AudioListener.volume);
         Assert.Equal("soundTextDis", Textures("soundGUI")[0]);
         Click("soundGUI");
         Assert.Equal(1, Pref("Sounds"));
-        Assert.Equal(5f, AudioListener.volume);
+        Assert.Equal(1f, AudioListener.volume);
         Assert.Equal("soundTextEn", Textures("soundGUI")[0]);
     }
 
