@@ -1,6 +1,4 @@
-using Boo.Lang.Runtime;
 using System;
-using System.Runtime.CompilerServices;
 [System.Serializable]
 public class AIleftArrow : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject soundBut;

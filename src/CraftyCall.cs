@@ -1,7 +1,5 @@
-using Boo.Lang.Runtime;
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 [System.Serializable]
 public class CraftyCall : UnityEngine.MonoBehaviour {
@@ -39,12 +37,12 @@ public class CraftyCall : UnityEngine.MonoBehaviour {
     public virtual void Start() {
         CraftyAccessible = false;
         // Only Windows platforms whose name does not contain "Web" can use the engine.
-        if ((Application.platform).ToString().IndexOf("Windows") >= 0 && (Application.platform).ToString().IndexOf("Web") < 0) {
+        if (Application.platform.ToString().IndexOf("Windows") >= 0 && Application.platform.ToString().IndexOf("Web") < 0) {
             var tp = Application.dataPath;
             // In the editor the engine sits under standalone\Windows\ next to Assets; in a build
             // the path stays relative.
-            if ((Application.platform).ToString().IndexOf("WindowsEditor") < 0) tp = string.Empty; else tp = RuntimeServices.op_Addition(tp.Substring(0, tp.LastIndexOf("Assets")), "standalone\\Windows\\");
-            CraftyFile = RuntimeServices.op_Addition(tp, "crafty_engine\\crafty-22.0-win32.exe");
+            if (Application.platform.ToString().IndexOf("WindowsEditor") < 0) tp = string.Empty; else tp = tp.Substring(0, tp.LastIndexOf("Assets")) + "standalone\\Windows\\";
+            CraftyFile = tp + "crafty_engine\\crafty-22.0-win32.exe";
             CraftyAccessible = File.Exists(CraftyFile);
             if (CraftyAccessible) {
                 var idx = CraftyFile.LastIndexOf("\\");
@@ -68,33 +66,33 @@ public class CraftyCall : UnityEngine.MonoBehaviour {
             if (CraftyStatus == 0 && Request_FEN.Length > 0) {
                 // Leftover files from an earlier run are deleted so the checks below do not see
                 // them.
-                if (File.Exists(RuntimeServices.op_Addition(CraftyPath, "return0.txt"))) File.Delete(RuntimeServices.op_Addition(CraftyPath, "return0.txt"));
-                if (File.Exists(RuntimeServices.op_Addition(CraftyPath, "return1.txt"))) File.Delete(RuntimeServices.op_Addition(CraftyPath, "return1.txt"));
-                if (File.Exists(RuntimeServices.op_Addition(CraftyPath, "return2.txt"))) File.Delete(RuntimeServices.op_Addition(CraftyPath, "return2.txt"));
-                if (File.Exists(RuntimeServices.op_Addition(CraftyPath, "input.txt"))) File.Delete(RuntimeServices.op_Addition(CraftyPath, "input.txt"));
+                if (File.Exists(CraftyPath + "return0.txt")) File.Delete(CraftyPath + "return0.txt");
+                if (File.Exists(CraftyPath + "return1.txt")) File.Delete(CraftyPath + "return1.txt");
+                if (File.Exists(CraftyPath + "return2.txt")) File.Delete(CraftyPath + "return2.txt");
+                if (File.Exists(CraftyPath + "input.txt")) File.Delete(CraftyPath + "input.txt");
                 CraftyStatus = 8;
                 CraftyTimeout = Time.time;
             }
             if (CraftyStatus == 8) {
                 // input.txt starts as a copy of Crafty.ini; the commands are appended after it.
-                File.Copy(RuntimeServices.op_Addition(CraftyPath, "Crafty.ini"), RuntimeServices.op_Addition(CraftyPath, "input.txt"), true);
-                var fp = new StreamWriter(RuntimeServices.op_Addition(CraftyPath, "input.txt"), true);
-                if (RuntimeServices.EqualityOperator(fp, null)) {
+                File.Copy(CraftyPath + "Crafty.ini", CraftyPath + "input.txt", true);
+                var fp = new StreamWriter(CraftyPath + "input.txt", true);
+                if (fp == null) {
                     CraftyAccessible = false;
                     LetNow3D();
                 } else {
                     // Search time CraftyStN, then the position as FEN, then go.
-                    fp.Write(RuntimeServices.op_Addition(RuntimeServices.op_Addition("st  ", CraftyStN.ToString()), "\n"));
-                    fp.Write(RuntimeServices.op_Addition(RuntimeServices.op_Addition("setboard ", Request_FEN), "\n"));
+                    fp.Write("st  " + CraftyStN.ToString() + "\n");
+                    fp.Write("setboard " + Request_FEN + "\n");
                     fp.Write("go\n");
                     fp.Close();
-                    pCrafty = (System.Diagnostics.Process) (new System.Diagnostics.Process());
+                    pCrafty = new System.Diagnostics.Process();
                     pCrafty.StartInfo.CreateNoWindow = true;
-                    pCrafty.StartInfo.FileName = RuntimeServices.op_Addition(CraftyPath, "CraftyCall.exe");
+                    pCrafty.StartInfo.FileName = CraftyPath + "CraftyCall.exe";
                     pCrafty.StartInfo.Arguments = CraftyExe;
                     pCrafty.StartInfo.UseShellExecute = false;
                     pCrafty.Start();
-                    if (RuntimeServices.EqualityOperator(pCrafty, null)) {
+                    if (pCrafty == null) {
                         CraftyAccessible = false;
                         LetNow3D();
                     } else CraftyStatus = 15;
@@ -104,16 +102,16 @@ public class CraftyCall : UnityEngine.MonoBehaviour {
                 Answer = string.Empty;
             }
             // return0.txt disables the engine; return1.txt moves on to waiting for return2.txt.
-            if (CraftyStatus == 15) if (File.Exists(RuntimeServices.op_Addition(CraftyPath, "return0.txt"))) {
+            if (CraftyStatus == 15) if (File.Exists(CraftyPath + "return0.txt")) {
                     CraftyAccessible = false;
                     LetNow3D();
-                } else if (File.Exists(RuntimeServices.op_Addition(CraftyPath, "return1.txt"))) CraftyStatus = 22;
-            if (CraftyStatus == 22 && File.Exists(RuntimeServices.op_Addition(CraftyPath, "return2.txt"))) CraftyStatus = 27;
+                } else if (File.Exists(CraftyPath + "return1.txt")) CraftyStatus = 22;
+            if (CraftyStatus == 22 && File.Exists(CraftyPath + "return2.txt")) CraftyStatus = 27;
             if (CraftyStatus == 27) {
                 // The answer is the last line before the first empty line or end of file, with
                 // spaces removed.
-                var fp = new StreamReader(RuntimeServices.op_Addition(CraftyPath, "game.001"));
-                if (RuntimeServices.EqualityOperator(fp, null)) {
+                var fp = new StreamReader(CraftyPath + "game.001");
+                if (fp == null) {
                     CraftyAccessible = false;
                     LetNow3D();
                 } else {
@@ -130,14 +128,14 @@ public class CraftyCall : UnityEngine.MonoBehaviour {
                     // An empty answer sends nothing, but the status still returns to 0.
                     if (Answer.Length > 0) {
                         GetComponent<TextMesh>().text = Answer;
-                        GameObject.Find("Script2").SendMessage("EngineAnswer", RuntimeServices.op_Addition("Crafty: ", Answer));
+                        GameObject.Find("Script2").SendMessage("EngineAnswer", "Crafty: " + Answer);
                     }
                 }
                 CraftyStatus = 0;
             }
         } else CraftyStatus = 0;
         // The process is released, neither waited on nor stopped, and the reference dropped.
-        if (CraftyStatus == 0 && !RuntimeServices.EqualityOperator(pCrafty, null)) {
+        if (CraftyStatus == 0 && pCrafty != null) {
             pCrafty.Dispose();
             pCrafty = null;
         }

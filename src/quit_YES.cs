@@ -1,6 +1,4 @@
-using Boo.Lang.Runtime;
 using System;
-using System.Runtime.CompilerServices;
 [System.Serializable]
 public class quit_YES : UnityEngine.MonoBehaviour {
     public int GameState;
