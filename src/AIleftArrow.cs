@@ -14,7 +14,7 @@ public class AIleftArrow : UnityEngine.MonoBehaviour {
         chess_str = UnityEngine.PlayerPrefs.GetInt("ChessStr");
     }
     public virtual void OnMouseDown() {
-        ((UnityEngine.AudioSource)soundBut.GetComponent<UnityEngine.AudioSource>()).Play();
+        soundBut.GetComponent<UnityEngine.AudioSource>().Play();
         // Wraps downward through 1..6, so 1 becomes 6.
         if (chess_str > 1) chess_str--; else chess_str = 6;
         UnityEngine.PlayerPrefs.SetInt("ChessStr", chess_str);

@@ -14,7 +14,7 @@ public class AIrightArrow : UnityEngine.MonoBehaviour {
         chess_str = UnityEngine.PlayerPrefs.GetInt("ChessStr");
     }
     public virtual void OnMouseDown() {
-        ((UnityEngine.AudioSource)soundBut.GetComponent<UnityEngine.AudioSource>()).Play();
+        soundBut.GetComponent<UnityEngine.AudioSource>().Play();
         // Wraps upward through 1..6, so 6 becomes 1.
         if (chess_str < 6) chess_str++; else chess_str = 1;
         UnityEngine.PlayerPrefs.SetInt("ChessStr", chess_str);

@@ -12,6 +12,6 @@ public class aiLVL : UnityEngine.MonoBehaviour {
         // The array is indexed directly by ChessStr (0 if unset, else 1..6), so it needs seven
         // entries.
         chess_str = UnityEngine.PlayerPrefs.GetInt("ChessStr");
-        ((UnityEngine.GUITexture)GetComponent<UnityEngine.GUITexture>()).texture = (UnityEngine.Texture)levels[chess_str];
+        GetComponent<UnityEngine.GUITexture>().texture = levels[chess_str];
     }
 }

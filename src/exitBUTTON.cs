@@ -26,7 +26,7 @@ public class exitBUTTON : UnityEngine.MonoBehaviour {
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape)) pauseGame();
     }
     public virtual void OnMouseDown() {
-        ((UnityEngine.AudioSource)soundBut.GetComponent<UnityEngine.AudioSource>()).Play();
+        soundBut.GetComponent<UnityEngine.AudioSource>().Play();
         // Each state hides its own panels before showing ExitMenu; state 2 also blurs the main
         // camera, and other values do nothing.
         if (GameState == 0) {
@@ -38,14 +38,14 @@ public class exitBUTTON : UnityEngine.MonoBehaviour {
             guiPLMen.SetActive(false);
             ExitMenu.SetActive(true);
         } else if (GameState == 2) {
-            ((Blur)((UnityEngine.Camera)UnityEngine.Camera.main).GetComponent<Blur>()).enabled = true;
+            UnityEngine.Camera.main.GetComponent<Blur>().enabled = true;
             Menu2.SetActive(false);
             guiPLMen.SetActive(false);
             ExitMenu.SetActive(true);
         }
     }
     public virtual void pauseGame() {
-        ((UnityEngine.AudioSource)soundBut.GetComponent<UnityEngine.AudioSource>()).Play();
+        soundBut.GetComponent<UnityEngine.AudioSource>().Play();
         if (GameState == 0) {
             guiPLMen.SetActive(false);
             ExitMenu.SetActive(true);

@@ -23,7 +23,7 @@ public class quit_NO : UnityEngine.MonoBehaviour {
         GameState = UnityEngine.PlayerPrefs.GetInt("GameState");
     }
     public virtual void OnMouseDown() {
-        ((UnityEngine.AudioSource)soundBut.GetComponent<UnityEngine.AudioSource>()).Play();
+        soundBut.GetComponent<UnityEngine.AudioSource>().Play();
         // Closes ExitMenu and restores the game panels for the current state; other values do
         // nothing.
         if (GameState == 0) {

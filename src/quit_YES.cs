@@ -12,12 +12,12 @@ public class quit_YES : UnityEngine.MonoBehaviour {
         GameState = UnityEngine.PlayerPrefs.GetInt("GameState");
     }
     public virtual void OnMouseDown() {
-        ((UnityEngine.AudioSource)soundBut.GetComponent<UnityEngine.AudioSource>()).Play();
+        soundBut.GetComponent<UnityEngine.AudioSource>().Play();
         // State 2 loads Menu_free instead of quitting; Application.Quit has no effect in the
         // editor, hence the log.
         if (GameState == 2) UnityEngine.Application.LoadLevel("Menu_free"); else {
             UnityEngine.Application.Quit();
-            UnityEngine.Debug.Log("Quit App", (UnityEngine.Object)(gameObject));
+            UnityEngine.Debug.Log("Quit App", gameObject);
         }
     }
 }
