@@ -4,8 +4,6 @@ public class AIleftArrow : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject soundBut;
 
     public int chess_str;
-    public AIleftArrow() {
-    }
     public virtual void Start() {
         chess_str = UnityEngine.PlayerPrefs.GetInt("ChessStr");
     }

@@ -4,8 +4,6 @@ public class AIrightArrow : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject soundBut;
 
     public int chess_str;
-    public AIrightArrow() {
-    }
     public virtual void Start() {
         chess_str = UnityEngine.PlayerPrefs.GetInt("ChessStr");
     }

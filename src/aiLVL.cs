@@ -4,8 +4,6 @@ public class aiLVL : UnityEngine.MonoBehaviour {
     public UnityEngine.Texture2D[] levels;
 
     public int chess_str;
-    public aiLVL() {
-    }
     public virtual void Start() {
     }
     public virtual void Update() {

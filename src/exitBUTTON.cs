@@ -14,8 +14,6 @@ public class exitBUTTON : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject ExitMenu;
 
     public UnityEngine.GameObject imgSlider;
-    public exitBUTTON() {
-    }
     public virtual void Start() {
     }
     public virtual void Update() {

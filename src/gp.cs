@@ -1,8 +1,6 @@
 using System;
 [System.Serializable]
 public class gp : UnityEngine.MonoBehaviour {
-    public gp() {
-    }
     public virtual void Start() {
     }
     public virtual void Update() {

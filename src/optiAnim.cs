@@ -6,10 +6,6 @@ public class optiAnim : MonoBehaviour
 {
 	public Animation anim;
 
-	public optiAnim()
-	{
-	}
-
 	/// <summary>
 	/// Replaces any Inspector-assigned value; null when this GameObject has no Animation.
 	/// </summary>

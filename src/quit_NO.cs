@@ -14,8 +14,6 @@ public class quit_NO : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject ExitMenu;
 
     public UnityEngine.GameObject imgSlider;
-    public quit_NO() {
-    }
     public virtual void Start() {
     }
     public virtual void Update() {

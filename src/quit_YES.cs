@@ -4,8 +4,6 @@ public class quit_YES : UnityEngine.MonoBehaviour {
     public int GameState;
 
     public UnityEngine.GameObject soundBut;
-    public quit_YES() {
-    }
     public virtual void Start() {
     }
     public virtual void Update() {
